@@ -16,7 +16,18 @@ namespace GoogleMobileAds.Api
 		}
 	}
 
-	public class BannerView { }
+	public class AdSize { public static readonly AdSize Banner = new(); }
+
+	public enum AdPosition { Bottom }
+
+	public class BannerView
+	{
+		public bool loaded, shown;
+		public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }
+		public void LoadAd(AdRequest request) => loaded = true;
+		public void Show() => shown = true;
+		public void Hide() => shown = false;
+	}
 
 	public class InterstitialAd
 	{

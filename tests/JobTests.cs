@@ -1,4 +1,7 @@
+using System;
+using GoogleMobileAds.Api;
 using UnityEngine;
+using UnityEngine.Advertisements;
 using Xunit;
 
 public class JobTests
@@ -36,7 +39,6 @@ public class JobTests
 	public void EscapeOpensExitPromptNoClosesItYesQuits()
 	{
 		GameExitScript exit = GameObject.Find("MainMenu").GetComponent<GameExitScript>();
-		int clicks = GameObject.Find("btnClick").audio.plays;
 		Input.pressed = KeyCode.Escape;
 		Play(1);
 		Assert.True(exit.ExitDialog.activeSelf);
@@ -46,7 +48,7 @@ public class JobTests
 		Assert.True(exit.Play.activeSelf && exit.Rate.activeSelf && exit.MoreApps.activeSelf);
 		exit.gameObject.SendMessage("yes");
 		Assert.True(Application.quitRequested);
-		Assert.Equal(clicks + 3, GameObject.Find("btnClick").audio.plays);
+		Assert.Equal(3, GameObject.Find("btnClick").audio.plays);
 	}
 
 	[Fact]
@@ -58,12 +60,58 @@ public class JobTests
 	}
 
 	[Fact]
-	public void HomeGoesToMainMenuAtNormalSpeed()
+	public void HomeGoesToMainMenuAtNormalSpeedWithBannerAndOneUnityAd()
 	{
 		Time.timeScale = 0;
+		int shows = Advertisement.shows;
 		GameObject.Find("GameOver").SendMessage("Home");
 		Assert.Equal("MainMenu", PlayerPrefs.GetString("LevelToLoad"));
 		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal("LoadingScene", Application.loadedLevelName);
+		Assert.Equal(shows + 1, Advertisement.shows);
+		Assert.True(AdInitializer.bannerView.shown);
+		AdInitializer.HideBannerView();
+		Assert.False(AdInitializer.bannerView.shown);
+	}
+
+	[Fact]
+	public void StartInitializesAdsAndAnalytics()
+	{
+		Assert.Equal(SleepTimeout.NeverSleep, Screen.sleepTimeout);
+		Assert.Equal("YOUR_UNITY_ADS_GAME_ID", Advertisement.gameId);
+		Assert.Equal("YOUR_FLURRY_API_KEY", FlurryAgent.Instance.apiKey);
+		Assert.Equal(1, AdInitializer.interstitial.loads);
+		Assert.True(AdInitializer.bannerView.loaded);
+	}
+
+	[Fact]
+	public void ClosedInterstitialIsReplacedAndAdClosedReloads()
+	{
+		InterstitialAd closed = AdInitializer.interstitial;
+		closed.Close();
+		Assert.True(closed.destroyed);
+		Assert.NotSame(closed, AdInitializer.interstitial);
+		Assert.Equal(1, AdInitializer.interstitial.loads);
+		GameObject.Find("AdInitializer").SendMessage("AdClosed");
+		Assert.Equal(2, AdInitializer.interstitial.loads);
+	}
+
+	[Fact]
+	public void FlurryEventIsLogged()
+	{
+		GameObject.Find("AdInitializer").GetComponent<AdInitializer>().LogFlurryEvent("level_won");
+		Assert.Contains("level_won", FlurryAgent.Instance.events);
+	}
+
+	[Fact]
+	public void InterstitialGoesThroughChartboostObject()
+	{
+		Chartboost chartboost = GameObject.Find("Chartboost").GetComponent<Chartboost>();
+		int shown = chartboost.interstitialsShown;
+		AdInitializer.ShowRandomIntertetial();
+		Assert.Equal(shown + 1, chartboost.interstitialsShown);
+		chartboost.gameObject.SetActive(false);
+		Assert.Throws<NullReferenceException>(AdInitializer.ShowAdmobIntestetial);
+		AdInitializer.ShowRandomIntertetial();
 	}
 }

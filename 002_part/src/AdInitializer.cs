@@ -45,7 +45,9 @@ public class AdInitializer : MonoBehaviour
             Screen.sleepTimeout = SleepTimeout.NeverSleep;
 			Advertisement.Initialize(UNITY_ADS,false);
 			FlurryAgent.Instance.onStartSession(FLURRY_API);
-			
+			CreateAndLoadInterstitial();
+			bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
+			bannerView.LoadAd(new AdRequest.Builder().Build());
         }
         catch (Exception ex)
         {
@@ -65,10 +67,12 @@ public class AdInitializer : MonoBehaviour
 
     public static void ShowBannerView()
     {
+        bannerView.Show();
     }
 
     public static void HideBannerView()
     {
+        bannerView.Hide();
     }
 
    
