@@ -98,9 +98,9 @@ namespace UnityEngine
 		{
 			// An exact step of a critically damped spring: offset(t) = (a + b t) e^(-w t).
 			float w = 2f / smoothTime, t = Time.deltaTime, a = current - target, b = currentVelocity + w * a;
-			float decay = (float)Math.Exp(-w * t);
-			currentVelocity = (b - w * (a + b * t)) * decay;
-			return target + (a + b * t) * decay;
+			float decay = (float)Math.Exp(-w * t), offset = (a + b * t) * decay;
+			currentVelocity = b * decay - w * offset;
+			return target + offset;
 		}
 	}
 
