@@ -1,5 +1,4 @@
-// Stand-ins for the ad and analytics plug-ins (Google Mobile Ads, Unity Ads, Flurry and the "Chartboost"
-// scene object): they reach no network and keep the state that the calls leave.
+// Stand-ins for the ad and analytics plug-ins in the README: no network, they keep the state calls leave.
 using System;
 using System.Collections.Generic;
 using UnityEngine;

@@ -52,10 +52,12 @@ public class JobTests
 	}
 
 	[Fact]
-	public void RestartReplaysCurrentLevel()
+	public void RestartReplaysCurrentLevelAtNormalSpeed()
 	{
+		Time.timeScale = 0;
 		GameObject.Find("GameOver").SendMessage("Restart");
 		Assert.Equal("Level1", PlayerPrefs.GetString("LevelToLoad"));
+		Assert.Equal(1f, Time.timeScale);
 		Assert.Equal("LoadingScene", Application.loadedLevelName);
 	}
 

@@ -25,6 +25,7 @@ public class GameOverScript : MonoBehaviour {
 		// Stores the current scene name so this level is replayed.
 		PlayerPrefs.SetString("LevelToLoad", Application.loadedLevelName);
 		GameObject.Find ("btnClick").audio.Play();
+		Time.timeScale = 1f;
 		Application.LoadLevel("LoadingScene");
 	}
 	
