@@ -31,7 +31,7 @@ public class SmoothFollow2DZindex : MonoBehaviour
 	public virtual void Update()
 	{
 		// Goal depth is target z minus distance: target at z 10 gives 6.5 by default.
-		float newZ = Mathf.SmoothDamp(this.thisTransform.position.z, this.target.position.z + -this.distance, ref this.velocity.z, this.smoothTime);
+		float newZ = Mathf.SmoothDamp(this.thisTransform.position.z, this.target.position.z - this.distance, ref this.velocity.z, this.smoothTime);
 		Vector3 zPosition = this.thisTransform.position;
 		zPosition.z = newZ;
 		this.thisTransform.position = zPosition;
