@@ -49,7 +49,7 @@ public class AdInitializer : MonoBehaviour
 			bannerView = new BannerView(adUnitId, AdSize.Banner, AdPosition.Bottom);
 			bannerView.LoadAd(new AdRequest.Builder().Build());
         }
-        catch (Exception ex)
+        catch (Exception)
         {
             Debug.Log("Error Initializing Ads");
         }
@@ -81,7 +81,7 @@ public class AdInitializer : MonoBehaviour
     {
 		try {
 			FlurryAgent.Instance.logEvent(e);	
-		} catch (Exception ex)
+		} catch (Exception)
 		{
 			Debug.Log("Loging Flurry");
 		}
@@ -98,7 +98,7 @@ public class AdInitializer : MonoBehaviour
 				Debug.Log ("Showing Unity Ads");
 				Advertisement.Show();
 			}
-		} catch (Exception ex)
+		} catch (Exception)
 		{
 			Debug.Log("Loging Flurry");
 		}
@@ -125,7 +125,7 @@ public class AdInitializer : MonoBehaviour
                 AdInitializer.ShowAdmobIntestetial();
             else
                 GameObject.Find("Chartboost").SendMessage ("ShowInterstitial");
-		} catch (Exception ex)
+		} catch (Exception)
 		{
 			Debug.Log("Loging Flurry");
 		}
